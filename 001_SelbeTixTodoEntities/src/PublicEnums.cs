@@ -1,0 +1,24 @@
+namespace SelbeTix.Todo.Entities
+{
+    public class PublicEnums
+    {
+        /// <summary>
+        /// 编辑模式
+        /// </summary>
+        public enum EditType
+        {
+            /// <summary>
+            /// Members take the values 0, 1 and 2 in this order, so reordering changes any numeric
+            /// value already stored.
+            /// </summary>
+            New,Mondify,View
+        }
+        /// <summary>
+        /// 待办的状态
+        /// </summary>
+        public enum State
+        {
+            完成,未完成,已过期
+        }
+    }
+}

@@ -18,7 +18,7 @@ namespace SelbeTix.Todo.Entities
         /// </summary>
         public enum State
         {
-            完成,未完成,已过期
+            状态_已完成,状态_执行中,状态_超时
         }
     }
 }

@@ -4,9 +4,10 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using TodoList.PublicUnit;
-using TodoList.Bussiness;
-using TodoList.Db;
+using SelbeTix.Todo.PublicUnit;
+using SelbeTix.Todo.Forms;
+using SelbeTix.Todo.Forms.BusinessNotify;
+using SelbeTix.Todo.Entities;
 
 namespace TodoList
 {
@@ -298,7 +299,7 @@ namespace TodoList
         {
             InitializeComponent();
             // Keeps _list non-null until Load replaces it with the query result.
-            _list = new List<T_CONTENT>();
+            _list = new List<Content>();
             Load += new EventHandler(FormNotNotifyTask_Load);
             labelClose.Click += new EventHandler((o, e) =>
             {
@@ -366,7 +367,7 @@ namespace TodoList
         /// <summary>
         /// 获取当前行关联的对像
         /// </summary>
-        T_CONTENT CurrentContent
+        Content CurrentContent
         {
             get
             {
@@ -395,7 +396,7 @@ namespace TodoList
         private Label labelClose;
         private Button buttonView;
         private DataGridView dataGridViewContent;
-        private List<T_CONTENT> _list;
+        private List<Content> _list;
         private DataGridViewTextBoxColumn ColumnId;
         private DataGridViewTextBoxColumn ColumnTitle;
         private DataGridViewTextBoxColumn ColumnContentText;

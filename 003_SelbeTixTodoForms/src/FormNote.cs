@@ -33,6 +33,13 @@ namespace SelbeTix.Todo.Forms
 
 
             toolStripComboBoxSize.SelectedIndexChanged += new EventHandler(toolStripComboBoxSize_SelectedIndexChanged);
+            // Mono's RichTextBox raises no TextChanged for a change of style alone, so each style
+            // change saves the note too, after its own handler above.
+            foreach (ToolStripItem item in toolStrip1.Items)
+            {
+                item.Click += new EventHandler(richTextBox1_TextChanged);
+            }
+            toolStripComboBoxSize.SelectedIndexChanged += new EventHandler(richTextBox1_TextChanged);
             this.Load += new EventHandler(FormNote_Load);
         }
 

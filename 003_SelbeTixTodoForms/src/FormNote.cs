@@ -6,6 +6,7 @@ using SelbeTix.Todo.Entities;
 using SelbeTix.Todo.Forms.Properties;
 using System.Configuration;
 using System.IO;
+using System.Text.RegularExpressions;
 using WeifenLuo.WinFormsUI.Docking;
 
 namespace SelbeTix.Todo.Forms
@@ -237,7 +238,14 @@ namespace SelbeTix.Todo.Forms
             // the configured RtfFilePath.
             string AppPath = Application.StartupPath;
             string RtfPath = ConfigurationManager.AppSettings["RtfFilePath"];
-            richTextBox1.SaveFile(AppPath + "\\" + RtfPath);
+            // Mono writes a character past U+00FF as \' with its whole hex code, which no reader
+            // takes back; such a code of a character in the note is written as \uN? instead.
+            string rtf = Regex.Replace(richTextBox1.Rtf, @"\\'([0-9A-F]{3,4})", m =>
+            {
+                char c = (char)Convert.ToInt32(m.Groups[1].Value, 16);
+                return richTextBox1.Text.IndexOf(c) < 0 ? m.Value : "\\u" + (short)c + "?";
+            });
+            File.WriteAllText(AppPath + "\\" + RtfPath, rtf);
         }
     }
 }

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using SelbeTix.Todo.Entities;
 using SelbeTix.Todo.Forms;
-using SelbeTix.Todo.Forms.BusinessCatalog;
 using TodoList;
 using Xunit;
 
@@ -85,17 +84,24 @@ namespace SelbeTix.Todo.Tests
             Assert.Same(Tree.Nodes[0], child.Parent);
             Assert.Equal("工作", Db.ExecuteScalar("select Catalog_Name from T_Catalog where Catalog_Id = " + childId));
 
-            Catalog grandChild = new Catalog { Catalog_Name = "子目录", Par_Id = childId };
-            new CatalogBusiness().SaveCatalog(grandChild);
+            Click(_form, "buttonAddCatalog");
+            Tree.SelectedNode.EndEdit(true);
+            Content deleted = NewTask(((Catalog)Tree.SelectedNode.Tag).Catalog_Id, "b", DateTime.Now);
+            Tree.SelectedNode = child;
             NewTask(childId, "a", DateTime.Now);
-            NewTask(grandChild.Catalog_Id, "b", DateTime.Now);
-            NewTask(RootId, "kept", DateTime.Now);
+            Content kept = NewTask(RootId, "kept", DateTime.Now);
+            foreach (Content task in new[] { deleted, kept })
+            {
+                task.Time_Notify = 23 * 60 + 59;
+                Forms.BusinessNotify.NotifyList.GetInstance().Add(task);
+            }
             AnswerMessage("确定要删除该目录及其下的子目录和任务吗？");
             Click(_form, "buttonDeleteCatalog");
 
             Assert.Equal(1L, Db.ExecuteScalar("select count(*) from T_Catalog"));
             Assert.Equal("kept", Db.ExecuteScalar("select ContentTitle from T_CONTENT"));
             Assert.Empty(Tree.Nodes[0].Nodes);
+            Assert.Equal(new[] { kept.Content_Id }, Forms.BusinessNotify.NotifyList.GetInstance().GetNotNotifyTask().Select(c => c.Content_Id));
         }
 
         [Fact]
@@ -162,8 +168,10 @@ namespace SelbeTix.Todo.Tests
             Assert.Equal(Completed, Grid.Rows[0].Cells["ColumnState"].Value);
 
             Click(_form, "buttonRedo");
+            Click(_form, "buttonRedo");
             Assert.Equal(InProgress, Column(task, "State"));
             Assert.Equal(DBNull.Value, Column(task, "Time_Finish"));
+            Assert.Equal(task.Content_Id, Assert.Single(Reminders).NotifyContent.Content_Id);
         }
     }
 }

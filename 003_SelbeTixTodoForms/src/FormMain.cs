@@ -146,8 +146,27 @@ namespace SelbeTix.Todo.Forms
         {
             if (ControlsHelper.ShowOkCancelMessage("确定要删除该目录及其下的子目录和任务吗？", "删除目录"))
             {
+                List<int> ids = new List<int>();
+                GetCatalogIds(this.treeViewCatalog.SelectedNode, ids);
                 _catalogBusiness.DeleteCatalog(SelectedCatalog.Catalog_Id);
+                // 已删除目录下今日还未提醒的任务不再提醒
+                foreach (Content content in NotifyList.GetInstance().GetNotNotifyTask().FindAll(c => ids.Contains(c.Catalog_Id)))
+                {
+                    NotifyList.GetInstance().Remove(content);
+                }
                 LoadCatalog();
+            }
+        }
+
+        /// <summary>
+        /// 目录节点及其下所有子目录的Id
+        /// </summary>
+        private void GetCatalogIds(TreeNode node, List<int> ids)
+        {
+            ids.Add(((Catalog)node.Tag).Catalog_Id);
+            foreach (TreeNode child in node.Nodes)
+            {
+                GetCatalogIds(child, ids);
             }
         }
 
@@ -267,6 +286,8 @@ namespace SelbeTix.Todo.Forms
             if (content != null)
             {
                 _contentBusiness.MondifyState(content.Content_Id, PublicEnums.State.状态_执行中.ToString());
+                NotifyList.GetInstance().Remove(content);
+                NotifyList.GetInstance().Add(content);
                 LoadContent();
             }
         }

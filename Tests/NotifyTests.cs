@@ -5,6 +5,7 @@ using System.Threading;
 using System.Windows.Forms;
 using SelbeTix.Todo.Entities;
 using SelbeTix.Todo.Forms;
+using SelbeTix.Todo.Forms.BusinessContent;
 using SelbeTix.Todo.Forms.BusinessNotify;
 using TodoList;
 using Xunit;
@@ -25,6 +26,7 @@ namespace SelbeTix.Todo.Tests
         {
             Content task = NewTask(1, title, DateTime.Now);
             task.Time_Notify = minute;
+            new ContentBusiness().Update(task);
             NotifyList.GetInstance().Add(task);
             return task;
         }
@@ -40,12 +42,15 @@ namespace SelbeTix.Todo.Tests
             task.Is_Exe_Notify = 1;
             task.Exe_Path = script;
             Remind("later", NowMinute + 1);
+            Remind("checked by the last tick", NowMinute - 2);
+            Remind("in the minute the late tick skipped", NowMinute - 1);
+            typeof(NotifyList).GetField("_lastScanTime", Any).SetValue(NotifyList.GetInstance(), NowMinute - 2);
 
             Call(NotifyList.GetInstance(), "_timer_Tick", null, EventArgs.Empty);
 
-            FormNotify popup = Application.OpenForms.OfType<FormNotify>().Single();
-            Assert.Equal("到点了", Get<Label>(popup, "labelTitle").Text);
-            Assert.True(popup.TopMost);
+            FormNotify[] popups = Application.OpenForms.OfType<FormNotify>().ToArray();
+            Assert.Equal(new[] { "到点了", "in the minute the late tick skipped" }, popups.Select(p => Get<Label>(p, "labelTitle").Text));
+            Assert.True(popups[0].TopMost);
             for (int i = 0; i < 50 && !File.Exists(marker); i++)
             {
                 Thread.Sleep(100);
@@ -73,6 +78,9 @@ namespace SelbeTix.Todo.Tests
         {
             Remind("this minute", NowMinute);
             Content later = Remind("later today", NowMinute + 1);
+            // Asked at once, as on start, a new list answers once its first load is done.
+            NotifyList started = (NotifyList)Activator.CreateInstance(typeof(NotifyList), true);
+            Assert.Equal(new[] { later.Content_Id }, started.GetNotNotifyTask().Select(c => c.Content_Id));
             FormNotNotifyTask form = new FormNotNotifyTask();
             form.Show();
             DataGridView grid = Get<DataGridView>(form, "dataGridViewContent");

@@ -72,9 +72,9 @@ namespace SelbeTix.Todo.Forms
                 return;
             }
             // The list is a drop-down list, so Text is always one of its items, and
-            // Convert.ToSingle parses it with the current culture. The family is reset to 宋体 and
-            // the style is kept.
-            richTextBox1.SelectionFont = new Font(new FontFamily("宋体"), Convert.ToSingle(toolStripComboBoxSize.Text), richTextBox1.SelectionFont.Style);
+            // Convert.ToSingle parses it with the current culture. The family and the style are
+            // kept.
+            richTextBox1.SelectionFont = new Font(richTextBox1.SelectionFont.FontFamily, Convert.ToSingle(toolStripComboBoxSize.Text), richTextBox1.SelectionFont.Style);
         }
 
         private void richTextBox1_MouseDown(object sender, MouseEventArgs e)
@@ -139,9 +139,7 @@ namespace SelbeTix.Todo.Forms
 
                 StrikeoutStyle |= FontStyle.Underline;
             }
-            // Unlike the other style buttons, this rebuilds the font from the family 宋体 and the
-            // current size instead of from the selection's own font.
-            richTextBox1.SelectionFont = new Font("宋体", richTextBox1.SelectionFont.Size, StrikeoutStyle);
+            richTextBox1.SelectionFont = new Font(richTextBox1.SelectionFont, StrikeoutStyle);
         }
 
         private void toolStripButtonUnderLine_Click(object sender, EventArgs e)

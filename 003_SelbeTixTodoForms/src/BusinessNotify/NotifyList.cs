@@ -32,10 +32,16 @@ namespace SelbeTix.Todo.Forms.BusinessNotify
         /// </summary>
         private DateTime _today;
         /// <summary>
-        /// Set by Notify just before the ExeFile thread starts, because that thread method takes no
-        /// argument.
+        /// The minute of the day, hour*60+minute, that the last tick checked, or that StartScan
+        /// started at. A tick notifies every task due after it up to now, so a late tick skips no
+        /// minute.
         /// </summary>
-        private String _exeFilePath;
+        private int _lastScanTime;
+        /// <summary>
+        /// The first load. Add, Remove, Update, GetNotNotifyTask and the tick wait for it before
+        /// they use the list.
+        /// </summary>
+        private Thread _loadThread;
 
 
 
@@ -51,8 +57,8 @@ namespace SelbeTix.Todo.Forms.BusinessNotify
 
             // Loads on a worker thread so construction does not wait for the database.
             // Notifications begin only after StartScan starts the timer.
-            Thread t = new Thread(LoadData);
-            t.Start();
+            _loadThread = new Thread(LoadData);
+            _loadThread.Start();
 
             _timer = new System.Windows.Forms.Timer();
             // One minute, to match NotifyTime, which has minute resolution.
@@ -62,22 +68,25 @@ namespace SelbeTix.Todo.Forms.BusinessNotify
 
         void _timer_Tick(object sender, EventArgs e)
         {
+            _loadThread.Join();
             DateTime dt = DateTime.Now;
             // On a new day the list is reloaded so the Interval_Days check in LoadData is applied
             // to that day.
             if (dt.DayOfYear != _today.DayOfYear)
             {
                 _today = dt;
+                _lastScanTime = -1;
                 LoadData();
             }
             foreach (NotifyEntity item in _list)
             {
                 // NotifyTime is minutes since midnight, e.g. 14:30 gives 14*60+30 = 870.
-                if (item.NotifyTime == dt.Hour * 60 + dt.Minute)
+                if (item.NotifyTime > _lastScanTime && item.NotifyTime <= dt.Hour * 60 + dt.Minute)
                 {
                     Notify(item);
                 }
             }
+            _lastScanTime = dt.Hour * 60 + dt.Minute;
         }
         /// <summary>
         /// 通知
@@ -88,10 +97,9 @@ namespace SelbeTix.Todo.Forms.BusinessNotify
             // Only the value 1 starts the program. Any other value shows just the popup.
             if (item.NotifyContent.Is_Exe_Notify == 1)
             {
-                _exeFilePath = item.NotifyContent.Exe_Path;
                 // Runs on its own thread so Process.Start does not hold up the UI-thread tick.
                 Thread t = new Thread(ExeFile);
-                t.Start();
+                t.Start(item.NotifyContent.Exe_Path);
             }
             FormNotify formNotify = new FormNotify();
             // Bottom-right of the primary screen's working area, 15 px in from the right edge.
@@ -105,12 +113,12 @@ namespace SelbeTix.Todo.Forms.BusinessNotify
         /// <summary>
         /// 执行文件
         /// </summary>
-        private void ExeFile()
+        private void ExeFile(object exeFilePath)
         {
             // If the file does not exist, nothing is started, but the popup is still shown.
-            if (File.Exists(_exeFilePath))
+            if (File.Exists((String)exeFilePath))
             {
-                Process.Start(_exeFilePath);
+                Process.Start((String)exeFilePath);
             }
         }
 
@@ -170,6 +178,7 @@ namespace SelbeTix.Todo.Forms.BusinessNotify
         public void Add(Content content)
         {
             // Appended without the Interval_Days check that LoadData applies.
+            _loadThread.Join();
             NotifyEntity notify = new NotifyEntity();
             notify.NotifyContent = content;
             notify.NotifyTime = content.Time_Notify;
@@ -183,6 +192,7 @@ namespace SelbeTix.Todo.Forms.BusinessNotify
         public void Remove(Content content)
         {
             // Matched by Content_Id. An id that is not in the list is ignored.
+            _loadThread.Join();
             NotifyEntity notify = _list.Find(x => x.NotifyContent.Content_Id == content.Content_Id);
             if (notify != null)
             {
@@ -197,6 +207,7 @@ namespace SelbeTix.Todo.Forms.BusinessNotify
         public void Update(Content content)
         {
             // A task that is not in the list is not added by Update.
+            _loadThread.Join();
             NotifyEntity notify = _list.Find(x => x.NotifyContent.Content_Id == content.Content_Id);
             if (notify != null)
             {
@@ -227,6 +238,7 @@ namespace SelbeTix.Todo.Forms.BusinessNotify
         public void StartScan()
         {
             // This is a Windows Forms timer, so Tick runs on the UI thread.
+            _lastScanTime = DateTime.Now.Hour * 60 + DateTime.Now.Minute;
             _timer.Start();
         }
 
@@ -248,6 +260,7 @@ namespace SelbeTix.Todo.Forms.BusinessNotify
         {
             // Returns only tasks whose minute is strictly later than now, so a task due in the
             // current minute is excluded.
+            _loadThread.Join();
             DateTime dt = DateTime.Now;
             int tSpan = dt.Hour * 60 + dt.Minute;
             List<Content> list = new List<Content>();

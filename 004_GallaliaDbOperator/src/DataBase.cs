@@ -465,9 +465,12 @@ namespace Gallalia.DbOperator
                 adapter.DeleteCommand = commandBuilder.GetDeleteCommand();
                 this._con.Open();
                 this._tran = this._con.BeginTransaction();
-                // Only the select command is enlisted here; the generated insert, update and
-                // delete commands are not given the transaction explicitly.
+                // The select command and the generated insert, update and delete commands all run
+                // in the transaction.
                 command.Transaction = this._tran;
+                adapter.InsertCommand.Transaction = this._tran;
+                adapter.UpdateCommand.Transaction = this._tran;
+                adapter.DeleteCommand.Transaction = this._tran;
                 // Returns the number of rows changed, counting added, modified and deleted rows of
                 // the table.
                 int num = adapter.Update(dt);

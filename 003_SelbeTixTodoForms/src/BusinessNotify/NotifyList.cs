@@ -238,7 +238,8 @@ namespace SelbeTix.Todo.Forms.BusinessNotify
         public void StartScan()
         {
             // This is a Windows Forms timer, so Tick runs on the UI thread.
-            _lastScanTime = DateTime.Now.Hour * 60 + DateTime.Now.Minute;
+            DateTime dt = DateTime.Now;
+            _lastScanTime = dt.Hour * 60 + dt.Minute;
             _timer.Start();
         }
 

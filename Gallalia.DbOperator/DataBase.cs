@@ -28,11 +28,11 @@ namespace Gallalia.DbOperator
         {
             try
             {
-                string str = ConfigurationManager.AppSettings["ADODotNetFactory"];
+                string className = ConfigurationManager.AppSettings["ADODotNetFactory"];
                 // The factory type is resolved by full class name from this assembly only; a name
                 // that does not resolve makes CreateInstance return null, and the next line then
                 // fails and is reported as a connection error.
-                this._adoDotNetFactory = (AbsADODotNetFactory) Assembly.Load("Gallalia.DbOperator").CreateInstance(str);
+                this._adoDotNetFactory = (AbsADODotNetFactory) Assembly.Load("Gallalia.DbOperator").CreateInstance(className);
                 this._adoDotNet = this._adoDotNetFactory.Create();
                 this._con = this._adoDotNet.GetConnection();
                 this._con.ConnectionString = ConfigurationManager.AppSettings["ConnectionString"];
@@ -54,8 +54,7 @@ namespace Gallalia.DbOperator
         {
             try
             {
-                string className = adoDotNetFactory;
-                this._adoDotNetFactory = (AbsADODotNetFactory) Assembly.Load("Gallalia.DbOperator").CreateInstance(className);
+                this._adoDotNetFactory = (AbsADODotNetFactory) Assembly.Load("Gallalia.DbOperator").CreateInstance(adoDotNetFactory);
                 this._adoDotNet = this._adoDotNetFactory.Create();
                 this._con = this._adoDotNet.GetConnection();
                 this._con.ConnectionString = connectionString;
@@ -243,9 +242,9 @@ namespace Gallalia.DbOperator
                 // back as a unit with nothing else.
                 this._tran = this._con.BeginTransaction();
                 command.Transaction = this._tran;
-                object obj2 = command.ExecuteScalar();
+                object result = command.ExecuteScalar();
                 this._tran.Commit();
-                return obj2;
+                return result;
             }
             catch (Exception exception)
             {
@@ -308,9 +307,9 @@ namespace Gallalia.DbOperator
                 this._con.Open();
                 this._tran = this._con.BeginTransaction();
                 command.Transaction = this._tran;
-                int num = command.ExecuteNonQuery();
+                int result = command.ExecuteNonQuery();
                 this._tran.Commit();
-                return num;
+                return result;
             }
             catch (Exception exception)
             {
@@ -404,9 +403,9 @@ namespace Gallalia.DbOperator
             try
             {
                 DbDataAdapter adapter = this._adoDotNet.GetDataAdapter();
-                string str = $"select * from {tableName}";
+                string sql = $"select * from {tableName}";
                 DbCommand command = this._adoDotNet.GetCommand();
-                command.CommandText = str;
+                command.CommandText = sql;
                 command.Connection = this._con;
                 adapter.SelectCommand = command;
                 DataSet dataSet = new DataSet();
@@ -432,12 +431,12 @@ namespace Gallalia.DbOperator
         {
             try
             {
-                int num = 0;
+                int count = 0;
                 foreach (DataTable table in ds.Tables)
                 {
-                    num += this.SaveDataTable(table);
+                    count += this.SaveDataTable(table);
                 }
-                return num;
+                return count;
             }
             catch (Exception exception)
             {
@@ -453,11 +452,11 @@ namespace Gallalia.DbOperator
                 // The command builder derives insert, update and delete statements from this
                 // select, so the table name must match a database table with a primary key or
                 // unique column; otherwise the update and delete commands cannot be generated.
-                string str = $"select * from {dt.TableName}";
+                string sql = $"select * from {dt.TableName}";
                 DbCommand command = this._adoDotNet.GetCommand();
                 DbCommandBuilder commandBuilder = this._adoDotNet.GetCommandBuilder();
                 commandBuilder.DataAdapter = adapter;
-                command.CommandText = str;
+                command.CommandText = sql;
                 command.Connection = this._con;
                 adapter.SelectCommand = command;
                 adapter.InsertCommand = commandBuilder.GetInsertCommand();
@@ -473,9 +472,9 @@ namespace Gallalia.DbOperator
                 adapter.DeleteCommand.Transaction = this._tran;
                 // Returns the number of rows changed, counting added, modified and deleted rows of
                 // the table.
-                int num = adapter.Update(dt);
+                int count = adapter.Update(dt);
                 this._tran.Commit();
-                return num;
+                return count;
             }
             catch (Exception exception)
             {

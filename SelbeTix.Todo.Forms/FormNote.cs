@@ -95,8 +95,7 @@ namespace SelbeTix.Todo.Forms
             { 
                 // colorDialog1 is shared with the font colour button, so it opens on the last
                 // colour picked with either button.
-                Color Color = colorDialog1.Color;
-                richTextBox1.SelectionBackColor = Color;
+                richTextBox1.SelectionBackColor = colorDialog1.Color;
             }
         }
 
@@ -104,8 +103,7 @@ namespace SelbeTix.Todo.Forms
         {
             if (colorDialog1.ShowDialog() == DialogResult.OK)
             {
-                Color Color = colorDialog1.Color;
-                richTextBox1.SelectionColor = Color;
+                richTextBox1.SelectionColor = colorDialog1.Color;
             }
 
         }

@@ -263,11 +263,11 @@ namespace SelbeTix.Todo.Forms.BusinessNotify
             // current minute is excluded.
             _loadThread.Join();
             DateTime dt = DateTime.Now;
-            int tSpan = dt.Hour * 60 + dt.Minute;
+            int nowTime = dt.Hour * 60 + dt.Minute;
             List<Content> list = new List<Content>();
             foreach (NotifyEntity item in _list)
             {
-                if (item.NotifyTime > tSpan)
+                if (item.NotifyTime > nowTime)
                 {
                     list.Add(item.NotifyContent);
                 }

@@ -21,8 +21,8 @@ namespace SelbeTix.Todo.Forms.BusinessNotify
         public void BeingScan()
         {
             DateTime now = DateTime.Now;
-            string state1 = Entities.PublicEnums.State.状态_执行中.ToString();
-            string state2 = Entities.PublicEnums.State.状态_超时.ToString();
+            string inProgressState = Entities.PublicEnums.State.状态_执行中.ToString();
+            string overdueState = Entities.PublicEnums.State.状态_超时.ToString();
             string sql = string.Format(@"select * from T_Content 
 where Time_Predict_Finish < {0} 
 and State = {1}", _db.GetParameterPrefix() + "timeNow",
@@ -34,14 +34,14 @@ and State = {1}", _db.GetParameterPrefix() + "timeNow",
             DbParameter p2 = _db.GetParameter();
             p2.DbType = System.Data.DbType.String;
             p2.ParameterName = _db.GetParameterPrefix() + "state";
-            p2.Value = state1;
+            p2.Value = inProgressState;
             DataTable dt = _db.ExecuteDataTable(sql, p1, p2);
             // Named after the source table before the rows are saved back.
             dt.TableName = "T_Content";
             foreach (DataRow dr in dt.Rows)
             {
                 // Only the State column is changed on each selected row.
-                dr["State"] = state2;
+                dr["State"] = overdueState;
             }
             _db.SaveDataTable(dt);
         }
